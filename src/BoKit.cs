@@ -1,5 +1,4 @@
 using System;
-using Mitenex.Business.DataServiceVer2;
 using System.Security.Cryptography;
 
 namespace Mitenex.Business.Server

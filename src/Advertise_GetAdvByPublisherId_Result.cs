@@ -1,0 +1,24 @@
+namespace Mitenex.Business.Server
+{
+    using System;
+    
+    public class Advertise_GetAdvByPublisherId_Result
+    {
+
+        public int AdvId { get; set; }
+
+        public string Title { get; set; }
+
+        public string ShortDes { get; set; }
+
+        public string PreviewImg { get; set; }
+
+        public System.DateTime DateCreated { get; set; }
+
+        public int Views { get; set; }
+
+        public int Likes { get; set; }
+
+    }
+
+}

@@ -1,0 +1,26 @@
+namespace Mitenex.Business.Server
+{
+    using System;
+    
+    public class Advertise_List_Result
+    {
+
+        public int AdvId { get; set; }
+
+        public string Title { get; set; }
+
+        public string ProductName { get; set; }
+
+        public string PreviewImg { get; set; }
+
+        public System.DateTime DateCreated { get; set; }
+
+        public string CompanyName { get; set; }
+
+        public int Views { get; set; }
+
+        public int Likes { get; set; }
+
+    }
+
+}

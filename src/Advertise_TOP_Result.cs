@@ -1,0 +1,22 @@
+namespace Mitenex.Business.Server
+{
+    using System;
+    
+    public class Advertise_TOP_Result
+    {
+
+        public int AdvId { get; set; }
+
+        public string Title { get; set; }
+
+        public string ShortDes { get; set; }
+
+        public string PreviewImg { get; set; }
+
+        public System.DateTime DateCreated { get; set; }
+
+        public int Views { get; set; }
+
+    }
+
+}

@@ -1,0 +1,18 @@
+namespace Mitenex.Business.Server
+{
+    using System;
+    
+    public class Category
+    {
+
+        public int CatId { get; set; }
+
+        public string Name { get; set; }
+
+        public string Description { get; set; }
+
+        public string IconPath { get; set; }
+
+    }
+
+}

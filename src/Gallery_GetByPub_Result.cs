@@ -1,0 +1,16 @@
+namespace Mitenex.Business.Server
+{
+    using System;
+    
+    public class Gallery_GetByPub_Result
+    {
+
+        public int GalleryId { get; set; }
+
+        public int AdvId { get; set; }
+
+        public string ImgLink { get; set; }
+
+    }
+
+}

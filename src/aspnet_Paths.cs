@@ -1,0 +1,10 @@
+namespace Mitenex.Business.Server
+{
+    using System;
+    
+    public class aspnet_Paths
+    {
+
+    }
+
+}
