@@ -44,16 +44,8 @@ namespace Mitenex.Stubs
                 .Select(row => (string)row[0]).ToArray();
         }
 
-        public override bool IsUserInRole(string username, string roleName)
-        {
-            return GetRolesForUser(username).Contains(roleName);
-        }
-
-        public override bool RoleExists(string roleName)
-        {
-            return db.Rows("SELECT 1 FROM aspnet_Roles WHERE RoleName = @p0", roleName).Count > 0;
-        }
-
+        public override bool IsUserInRole(string username, string roleName) { throw new NotSupportedException(); }
+        public override bool RoleExists(string roleName) { throw new NotSupportedException(); }
         public override void CreateRole(string roleName) { throw new NotSupportedException(); }
         public override bool DeleteRole(string roleName, bool throwOnPopulatedRole) { throw new NotSupportedException(); }
         public override string[] FindUsersInRole(string roleName, string usernameToMatch) { throw new NotSupportedException(); }
