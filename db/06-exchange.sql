@@ -11,14 +11,14 @@ END//
 -- Score times quantity, from the member's Point. Without the stock it changes nothing and says so.
 CREATE PROCEDURE Exchangelog_AddNewOrderDetail(p_orderId INT, p_pId INT, p_quantity INT, OUT o_errorMessage VARCHAR(256))
 BEGIN
-  DECLARE stock, score INT;
-  SELECT Quantity, Score INTO stock, score FROM Product WHERE PId = p_pId FOR UPDATE;
-  IF score IS NULL OR stock < p_quantity THEN
+  DECLARE v_stock, v_score INT;
+  SELECT Quantity, Score INTO v_stock, v_score FROM Product WHERE PId = p_pId FOR UPDATE;
+  IF v_score IS NULL OR v_stock < p_quantity THEN
     SET o_errorMessage = 'Out of stock';
   ELSE
-    INSERT INTO MemExchangeLog (OrderId, PId, Quantity, Score) VALUES (p_orderId, p_pId, p_quantity, score);
+    INSERT INTO MemExchangeLog (OrderId, PId, Quantity, Score) VALUES (p_orderId, p_pId, p_quantity, v_score);
     UPDATE Product SET Quantity = Quantity - p_quantity WHERE PId = p_pId;
-    UPDATE Member m JOIN MemOrder o ON o.MemId = m.MemId SET m.Point = m.Point - score * p_quantity
+    UPDATE Member m JOIN MemOrder o ON o.MemId = m.MemId SET m.Point = m.Point - v_score * p_quantity
      WHERE o.OrderId = p_orderId;
     SET o_errorMessage = '';
   END IF;
