@@ -21,6 +21,9 @@ namespace Mitenex.Host
 
         public static List<ServiceHost> Start(string baseAddress)
         {
+            // Under Mono each open host holds a pool thread while it listens; without spare threads
+            // the first request waits seconds for the pool to grow.
+            ThreadPool.SetMinThreads(64, 64);
             var hosts = new List<ServiceHost>();
             foreach (var service in Services)
             {
