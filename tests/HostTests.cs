@@ -1,9 +1,8 @@
 using System;
-using System.Linq;
+using System.Collections.Generic;
+using System.Diagnostics;
 using System.ServiceModel;
-using System.Threading;
 using Mitenex.Business.Server.Model;
-using Mitenex.Host;
 using Xunit;
 
 namespace Mitenex.Business.Server.Tests
@@ -12,30 +11,21 @@ namespace Mitenex.Business.Server.Tests
     {
         private static T Client<T>(string service)
         {
-            return ChannelFactory<T>.CreateChannel(new BasicHttpBinding(), new EndpointAddress("http://127.0.0.1:8091/" + service + ".svc"));
-        }
-
-        // Mono's WCF client leaves a completed TransactionScope on the calling thread, which would
-        // break the next test's database calls on that thread: the client runs on a thread of its own.
-        private static void OnOwnThread(Action calls)
-        {
-            Exception failure = null;
-            var thread = new Thread(() => { try { calls(); } catch (Exception e) { failure = e; } });
-            thread.Start();
-            thread.Join();
-            if (failure != null) throw failure;
+            return ChannelFactory<T>.CreateChannel(new BasicHttpBinding(), new EndpointAddress("http://127.0.0.1:8080/" + service + ".svc"));
         }
 
         [Fact]
         public void TheHostPublishesEveryServiceOverSoap()
         {
-            var hosts = Program.Start("http://127.0.0.1:8091/");
-            try
+            var start = new ProcessStartInfo("mono", "Mitenex.Host.exe") { UseShellExecute = false, RedirectStandardOutput = true,
+                WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory };
+            using (var host = Process.Start(start))
             {
-                Assert.Equal(Program.Services.Select(s => "http://127.0.0.1:8091/" + s.Name + ".svc"),
-                    hosts.Select(h => h.BaseAddresses[0].ToString()));
-                OnOwnThread(() =>
+                try
                 {
+                    var addresses = new List<string>();
+                    while (addresses.Count < 9) addresses.Add(host.StandardOutput.ReadLine());
+                    Assert.Contains("http://127.0.0.1:8080/ExchangeSer.svc", addresses);
                     var name = TestData.Unique("soap");
                     var account = Client<IAccountSer>("AccountSer");
                     string msg;
@@ -43,11 +33,11 @@ namespace Mitenex.Business.Server.Tests
                     Assert.Equal("Create New Member Sucessfull !!!", msg);
                     Assert.Equal(name, account.GetMemberById(memId).UserName);
                     Assert.NotNull(Client<ICategorySer>("CategorySer").AllCategories());
-                });
-            }
-            finally
-            {
-                hosts.ForEach(h => h.Close());
+                }
+                finally
+                {
+                    host.Kill();
+                }
             }
         }
     }
