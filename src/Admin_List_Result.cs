@@ -1,18 +1,10 @@
 namespace Mitenex.Business.Server
 {
-    using System;
-    
-    public class Admin_List_Result
+    /// <summary>
+    /// The same columns as Admin_ALL_Result.
+    /// </summary>
+    public class Admin_List_Result : Admin_ALL_Result
     {
-
-        public int AdId { get; set; }
-
-        public string UserName { get; set; }
-
-        public string Email { get; set; }
-
-        public string ImgUrl { get; set; }
-
     }
 
 }

@@ -1,24 +1,10 @@
 namespace Mitenex.Business.Server
 {
-    using System;
-    
-    public class Advertise_GetPubAds_Result
+    /// <summary>
+    /// The same columns as Advertise_GetAdvByPublisherId_Result.
+    /// </summary>
+    public class Advertise_GetPubAds_Result : Advertise_GetAdvByPublisherId_Result
     {
-
-        public int AdvId { get; set; }
-
-        public string Title { get; set; }
-
-        public string ShortDes { get; set; }
-
-        public string PreviewImg { get; set; }
-
-        public System.DateTime DateCreated { get; set; }
-
-        public int Views { get; set; }
-
-        public int Likes { get; set; }
-
     }
 
 }

@@ -1,18 +1,10 @@
 namespace Mitenex.Business.Server
 {
-    using System;
-    
-    public class Category_List_Result
+    /// <summary>
+    /// The same columns as Category_Get_Result.
+    /// </summary>
+    public class Category_List_Result : Category_Get_Result
     {
-
-        public int CatId { get; set; }
-
-        public string Name { get; set; }
-
-        public string Description { get; set; }
-
-        public string IconPath { get; set; }
-
     }
 
 }

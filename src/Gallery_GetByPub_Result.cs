@@ -1,16 +1,10 @@
 namespace Mitenex.Business.Server
 {
-    using System;
-    
-    public class Gallery_GetByPub_Result
+    /// <summary>
+    /// The same columns as Advertise_GetImage_Result.
+    /// </summary>
+    public class Gallery_GetByPub_Result : Advertise_GetImage_Result
     {
-
-        public int GalleryId { get; set; }
-
-        public int AdvId { get; set; }
-
-        public string ImgLink { get; set; }
-
     }
 
 }

@@ -1,14 +1,10 @@
 namespace Mitenex.Business.Server
 {
-    using System;
-    
-    public class Media_GetByAdv_Result
+    /// <summary>
+    /// The same columns as Advertise_GetLink_Result.
+    /// </summary>
+    public class Media_GetByAdv_Result : Advertise_GetLink_Result
     {
-
-        public int MediaId { get; set; }
-
-        public string MediaLink { get; set; }
-
     }
 
 }
