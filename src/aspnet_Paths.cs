@@ -1,7 +1,9 @@
 namespace Mitenex.Business.Server
 {
-    using System;
-    
+    /// <summary>
+    /// A row of the aspnet_Paths table, reached only through its owners' references; no service reads
+    /// its columns.
+    /// </summary>
     public class aspnet_Paths
     {
 
