@@ -1,8 +1,8 @@
 namespace Mitenex.Business.Server
 {
     /// <summary>
-    /// A row of the aspnet_Paths table, reached only through its owners' references; no service reads
-    /// its columns.
+    /// A path of ASP.NET's personalization store, referenced by aspnet_PersonalizationAllUsers; no
+    /// service reads or stores it, so it has no columns and no table here.
     /// </summary>
     public class aspnet_Paths
     {
