@@ -28,7 +28,7 @@ namespace Mitenex.Business.Server.DAO
             var rows = new List<T>();
             Run(procedure, args, reader =>
             {
-                var columns = Enumerable.Range(0, reader.FieldCount).Select(reader.GetName).ToArray();
+                var properties = Enumerable.Range(0, reader.FieldCount).Select(i => typeof(T).GetProperty(reader.GetName(i))).ToArray();
                 while (reader.Read())
                 {
                     if (typeof(T) == typeof(string))
@@ -37,12 +37,9 @@ namespace Mitenex.Business.Server.DAO
                         continue;
                     }
                     var row = Activator.CreateInstance<T>();
-                    for (var i = 0; i < columns.Length; i++)
-                    {
-                        var property = typeof(T).GetProperty(columns[i]);
-                        if (property != null && !reader.IsDBNull(i))
-                            property.SetValue(row, ToType(reader.GetValue(i), property.PropertyType));
-                    }
+                    for (var i = 0; i < properties.Length; i++)
+                        if (properties[i] != null && !reader.IsDBNull(i))
+                            properties[i].SetValue(row, ToType(reader.GetValue(i), properties[i].PropertyType));
                     rows.Add(row);
                 }
             });
