@@ -4,7 +4,9 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Linq;
+using System.Runtime.Serialization;
 using System.ServiceModel;
+using System.ServiceModel.Description;
 using System.Threading;
 using Mitenex.Business.Server;
 using Mitenex.Business.Server.Services;
@@ -29,11 +31,40 @@ namespace Mitenex.Host
             {
                 var host = new ServiceHost(service, new Uri(baseAddress + service.Name + ".svc"));
                 var contract = service.GetInterfaces().Single(i => i.IsDefined(typeof(ServiceContractAttribute), false));
-                host.AddServiceEndpoint(contract, new BasicHttpBinding(), "");
+                // Room for an uploaded image of a few MB; the default is 64 KB.
+                AddKnownTypes(host.AddServiceEndpoint(contract, new BasicHttpBinding { MaxReceivedMessageSize = 8 << 20 }, ""));
                 host.Open();
                 hosts.Add(host);
             }
             return hosts;
+        }
+
+        // Mono's WCF leaves an operation's [ServiceKnownType] types out of its serializer: hand them in.
+        public static void AddKnownTypes(ServiceEndpoint endpoint)
+        {
+            foreach (var operation in endpoint.Contract.Operations)
+            {
+                var types = operation.SyncMethod.GetCustomAttributes(typeof(ServiceKnownTypeAttribute), false)
+                    .Select(a => ((ServiceKnownTypeAttribute)a).Type).ToList();
+                if (types.Count == 0) continue;
+                operation.Behaviors.Remove<DataContractSerializerOperationBehavior>();
+                operation.Behaviors.Add(new KnownTypesBehavior(operation, types));
+            }
+        }
+
+        private class KnownTypesBehavior : DataContractSerializerOperationBehavior
+        {
+            private readonly List<Type> types;
+
+            public KnownTypesBehavior(OperationDescription operation, List<Type> types) : base(operation)
+            {
+                this.types = types;
+            }
+
+            public override XmlObjectSerializer CreateSerializer(Type type, string name, string ns, IList<Type> knownTypes)
+            {
+                return base.CreateSerializer(type, name, ns, knownTypes.Concat(types).ToList());
+            }
         }
 
         public static void Main()

@@ -20,6 +20,7 @@ namespace Mitenex.Business.Server
         void SendMail(String to, String content, String subject);
 
         [OperationContract]
+        [ServiceKnownType(typeof(Bitmap))]
         void ResizeImg(Image Original, int newWidth, int newHeight, string pathToSave);
     }
 }

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
+using System.IO;
 using System.ServiceModel;
 using Mitenex.Business.Server.Model;
 using Xunit;
@@ -11,7 +13,9 @@ namespace Mitenex.Business.Server.Tests
     {
         private static T Client<T>(string service)
         {
-            return ChannelFactory<T>.CreateChannel(new BasicHttpBinding(), new EndpointAddress("http://127.0.0.1:8080/" + service + ".svc"));
+            var factory = new ChannelFactory<T>(new BasicHttpBinding(), new EndpointAddress("http://127.0.0.1:8080/" + service + ".svc"));
+            Mitenex.Host.Program.AddKnownTypes(factory.Endpoint);
+            return factory.CreateChannel();
         }
 
         [Fact]
@@ -33,6 +37,22 @@ namespace Mitenex.Business.Server.Tests
                     Assert.Equal("Create New Member Sucessfull !!!", msg);
                     Assert.Equal(name, account.GetMemberById(memId).UserName);
                     Assert.NotNull(Client<ICategorySer>("CategorySer").AllCategories());
+                    var path = Path.Combine(Path.GetTempPath(), TestData.Unique("soap") + ".png");
+                    using (var original = new Bitmap(40, 20))
+                    {
+                        using (var g = Graphics.FromImage(original))
+                        {
+                            g.Clear(Color.Red);
+                            g.FillRectangle(Brushes.Blue, 20, 0, 20, 20);
+                        }
+                        Client<IUtilities>("Utilities").ResizeImg(original, 10, 5, path);
+                    }
+                    using (var saved = new Bitmap(path))
+                    {
+                        Assert.Equal(new Size(10, 5), saved.Size);
+                        Assert.Equal(Color.Red.ToArgb(), saved.GetPixel(1, 2).ToArgb());
+                        Assert.Equal(Color.Blue.ToArgb(), saved.GetPixel(8, 2).ToArgb());
+                    }
                 }
                 finally
                 {
