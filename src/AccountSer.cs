@@ -20,13 +20,16 @@ namespace Mitenex.Business.Server
         public int ResetPassword(string userName)
         {
             MembershipUser user = Membership.GetUser(userName);
+            if (user == null) return 0;
             // Now reset the password and get the new temp password
             string tmpPassword = user.ResetPassword();
 
             // Now that we have the TEMP password lets use it to reset back
-            // to our new password in one fell swoop
-            if (user.ChangePassword(tmpPassword, "123456"))
+            // to a new random password in one fell swoop, and mail it to the user
+            string newPassword = Membership.GeneratePassword(System.Math.Max(14, Membership.MinRequiredPasswordLength), Membership.MinRequiredNonAlphanumericCharacters);
+            if (user.ChangePassword(tmpPassword, newPassword))
             {
+                new Utilities().SendMail(user.Email, "Mật khẩu mới của bạn:\n" + newPassword, "Mật Khẩu Mới");
                 return 1;
             }
             else
@@ -149,7 +152,16 @@ namespace Mitenex.Business.Server
                 var userId = (System.Guid)newUser.ProviderUserKey;
                 Roles.AddUserToRole(mem.UserName, "Member");
                 var outputMemId = new ObjectParameter("ReturnId", typeof(int));
-                context.Member_Add(userId, mem.FirstName, mem.LastName, mem.Gender, outputMemId);
+                try
+                {
+                    context.Member_Add(userId, mem.FirstName, mem.LastName, mem.Gender, outputMemId);
+                }
+                catch
+                {
+                    // No row for the new account: take the account back so that the name can be used again
+                    Membership.DeleteUser(mem.UserName, true);
+                    throw;
+                }
                 msg = "Create New Member Sucessfull !!!";
                 memId = (int)outputMemId.Value;
             }
@@ -173,8 +185,11 @@ namespace Mitenex.Business.Server
             if (Membership.GetUserNameByEmail(mem.Email) == null)
             {
                 MembershipUser user = Membership.GetUser(mem.UserName);
-                user.Email = mem.Email;
-                Membership.UpdateUser(user);
+                if (user != null)
+                {
+                    user.Email = mem.Email;
+                    Membership.UpdateUser(user);
+                }
             }
             else
             {
@@ -196,8 +211,11 @@ namespace Mitenex.Business.Server
             if (Membership.GetUserNameByEmail(mem.Email) == null)
             {
                 MembershipUser user = Membership.GetUser(mem.UserName);
-                user.Email = mem.Email;
-                Membership.UpdateUser(user);
+                if (user != null)
+                {
+                    user.Email = mem.Email;
+                    Membership.UpdateUser(user);
+                }
             }
             else
             {
@@ -230,6 +248,7 @@ namespace Mitenex.Business.Server
             context.Member_Delete(memId, outputUserName, effectedrow);
             var userName = (string)outputUserName.Value;
 
+            if (userName == null) return 0;
             Roles.RemoveUserFromRole(userName, "Member");
             Membership.DeleteUser(userName, true);
             return (int)effectedrow.Value;
@@ -259,7 +278,16 @@ namespace Mitenex.Business.Server
                 var userId = (System.Guid)newUser.ProviderUserKey;
                 Roles.AddUserToRole(pub.UserName, "Publisher");
                 var outputPubId = new ObjectParameter("ReturnId", typeof(int));
-                context.Publisher_Add(userId,pub.AvailableDate,pub.ExpriedDate, pub.CompanyName,pub.CompanyDes, outputPubId);
+                try
+                {
+                    context.Publisher_Add(userId,pub.AvailableDate,pub.ExpriedDate, pub.CompanyName,pub.CompanyDes, outputPubId);
+                }
+                catch
+                {
+                    // No row for the new account: take the account back so that the name can be used again
+                    Membership.DeleteUser(pub.UserName, true);
+                    throw;
+                }
                 msg = "Create New Publisher Sucessfull !!!";
                 pubId = (int)outputPubId.Value;
             }
@@ -283,8 +311,11 @@ namespace Mitenex.Business.Server
             if (Membership.GetUserNameByEmail(pub.Email) == null)
             {
                 MembershipUser user = Membership.GetUser(pub.UserName);
-                user.Email = pub.Email;
-                Membership.UpdateUser(user);
+                if (user != null)
+                {
+                    user.Email = pub.Email;
+                    Membership.UpdateUser(user);
+                }
             }
             else
             {
@@ -308,6 +339,7 @@ namespace Mitenex.Business.Server
             var outputUserName = new ObjectParameter("userName", typeof(string));
             context.Publisher_Delete(pubId,outputUserName ,effectedrow);
             var userName = (string)outputUserName.Value;
+            if (userName == null) return 0;
             Roles.RemoveUserFromRole(userName, "Publisher");
             Membership.DeleteUser(userName, true);
             return (int)effectedrow.Value;
@@ -338,7 +370,16 @@ namespace Mitenex.Business.Server
                 var userId = (System.Guid)newUser.ProviderUserKey;
                 Roles.AddUserToRole(admin.UserName, "Admin");
                 var outputAdId = new ObjectParameter("ReturnId", typeof(int));
-                context.Admin_Add(userId,admin.ImgUrl, outputAdId);
+                try
+                {
+                    context.Admin_Add(userId,admin.ImgUrl, outputAdId);
+                }
+                catch
+                {
+                    // No row for the new account: take the account back so that the name can be used again
+                    Membership.DeleteUser(admin.UserName, true);
+                    throw;
+                }
                 msg = "Create New Admin Sucessfull !!!";
                 adId = (int)outputAdId.Value;
             }
@@ -364,6 +405,7 @@ namespace Mitenex.Business.Server
             context.Admin_Delete(adId, outputUserName, effectedrow);
             var userName = (string)outputUserName.Value;
 
+            if (userName == null) return 0;
             Roles.RemoveUserFromRole(userName, "Admin");
             Membership.DeleteUser(userName, true);
             return (int)effectedrow.Value;

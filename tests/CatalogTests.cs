@@ -37,6 +37,7 @@ namespace Mitenex.Business.Server.Tests
             var id = mediaTypes.AddNewMediaType(new MediaType { Name = name, Mime = "image/png", IconPath = "p.png" });
             Assert.Equal("image/png", mediaTypes.AllMediaTypes().Single(m => m.MediaTypeId == id).Mime);
             Assert.Equal("p.png", mediaTypes.ListMediaTypes(0, name).Single().IconPath);
+            Assert.Equal("image/png", mediaTypes.ListMediaTypes(0, name).Single().Mime);
             Assert.Equal(1, mediaTypes.EditMediaType(new MediaType { MediaTypeId = id, Name = name, Mime = "image/jpeg" }));
             Assert.Equal("image/jpeg", mediaTypes.AllMediaTypes().Single(m => m.MediaTypeId == id).Mime);
             Assert.Equal(1, mediaTypes.DeleteMediaType(id));

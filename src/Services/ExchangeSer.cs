@@ -35,7 +35,7 @@ namespace Mitenex.Business.Server.Services
                         innerError);
                     if (!innerError.Value.ToString().Equals(""))
                     {
-                        result = item.PId + " is out of stock !";
+                        result += item.PId + " is out of stock !";
                     }
                 }
                 if (result.Equals(""))
