@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Web.Security;
 using Mitenex.Business.Server.Model;
@@ -158,7 +157,7 @@ namespace Mitenex.Business.Server.Tests
             Assert.Equal(1, account.ResetPassword(mem.UserName));
             Assert.False(account.Login(mem.UserName, "newpass", out msg));
             Assert.False(account.Login(mem.UserName, "123456", out msg));
-            var mail = Directory.GetFiles("/tmp/mitenex-mail/new").Select(File.ReadAllText).Single(m => m.Contains("To: " + mem.Email));
+            var mail = TestData.Mail("To: " + mem.Email);
             var body = System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(mail.Trim().Split('\n').Last()));
             Assert.True(account.Login(mem.UserName, body.Split('\n').Last(), out msg));
         }

@@ -36,8 +36,9 @@ namespace Mitenex.Business.Server.Tests
             var name = TestData.Unique("Type");
             var id = mediaTypes.AddNewMediaType(new MediaType { Name = name, Mime = "image/png", IconPath = "p.png" });
             Assert.Equal("image/png", mediaTypes.AllMediaTypes().Single(m => m.MediaTypeId == id).Mime);
-            Assert.Equal("p.png", mediaTypes.ListMediaTypes(0, name).Single().IconPath);
-            Assert.Equal("image/png", mediaTypes.ListMediaTypes(0, name).Single().Mime);
+            var listed = mediaTypes.ListMediaTypes(0, name).Single();
+            Assert.Equal("p.png", listed.IconPath);
+            Assert.Equal("image/png", listed.Mime);
             Assert.Equal(1, mediaTypes.EditMediaType(new MediaType { MediaTypeId = id, Name = name, Mime = "image/jpeg" }));
             Assert.Equal("image/jpeg", mediaTypes.AllMediaTypes().Single(m => m.MediaTypeId == id).Mime);
             Assert.Equal(1, mediaTypes.DeleteMediaType(id));

@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Linq;
 using Mitenex.Business.Server;
 using Mitenex.Business.Server.Model;
 using MySqlConnector;
@@ -43,6 +45,12 @@ namespace Mitenex.Business.Server.Tests
             return new AdvertiseSer().AddNewAdvertise(new AdvertiseUpload { Title = title, ProductName = "Phone", ShortDes = "short",
                 PublisherId = pub.PubId.ToString(), MediaTypeId = mediaTypeId.ToString(), PreviewImg = "preview.png",
                 MediaLink = new System.Collections.Generic.List<string> { "clip.mp4" }, Categories = new System.Collections.Generic.List<int>() });
+        }
+
+        /// <summary>The one message, in the Maildir that services.sh's SMTP server keeps, that holds this text.</summary>
+        public static string Mail(string text)
+        {
+            return Directory.GetFiles("/tmp/mitenex-mail/new").Select(File.ReadAllText).Single(m => m.Contains(text));
         }
 
         /// <summary>Runs SQL against the test database, for rows that no service writes or reads.</summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.IO;
-using System.Linq;
 using Xunit;
 
 namespace Mitenex.Business.Server.Tests
@@ -32,7 +31,7 @@ namespace Mitenex.Business.Server.Tests
         {
             var subject = TestData.Unique("Welcome");
             utilities.SendMail("ann@test.org", "Hello Ann", subject);
-            var message = Directory.GetFiles("/tmp/mitenex-mail/new").Select(File.ReadAllText).Single(m => m.Contains(subject));
+            var message = TestData.Mail(subject);
             Assert.Contains("To: ann@test.org", message);
             Assert.Contains("From: no-reply@mitenex.local", message);
             Assert.Contains("Hello Ann", message);
