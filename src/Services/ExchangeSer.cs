@@ -102,10 +102,7 @@ namespace Mitenex.Business.Server.Services
 
         public MemberFull GetMemberByUsername(string username)
         {
-           
-            var mem = new MemberFull();
-
-            mem = context.Member_GetByUserName(username).Select(e => new MemberFull
+            return context.Member_GetByUserName(username).Select(e => new MemberFull
             {
                 FirstName = e.FirstName,
                 LastName = e.LastName,
@@ -113,7 +110,6 @@ namespace Mitenex.Business.Server.Services
                 Point = e.Point,
                 CMND = e.CMND
             }).Single();
-            return mem;
         }
     }
 }
